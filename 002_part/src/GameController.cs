@@ -104,7 +104,7 @@ public class GameController : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        if (PlayerPrefs.GetInt("freeMode") == 1) {
+        if (PlayerPrefs.GetInt("free_mode") == 1) {
             freeMode = true;
         } else {
             freeMode = false;

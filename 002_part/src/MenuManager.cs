@@ -448,6 +448,7 @@ public class MenuManager : MonoBehaviour
 
 	public void newGamePressed ()
 	{
+		menuObject.SetActive (true);
 		menuAnimator.startNewGame ();
 	}
 
@@ -470,9 +471,7 @@ public class MenuManager : MonoBehaviour
 		moveNextPage = true;
 		nextPage = "highScores";
 
-		// This checks "logged_in", whereas Awake and mainMenuLoginPressed check "loggedIn"; the
-		// two are separate PlayerPrefs keys.
-		if (PlayerPrefs.GetInt ("logged_in") == 1) {
+		if (PlayerPrefs.GetInt ("loggedIn") == 1) {
 			if (PlayerPrefs.GetString ("login_type") == "fb") {
 				mainMenuProfileImageObj.SetActive (false);
 				highScoreProfileImageObj.SetActive (true);

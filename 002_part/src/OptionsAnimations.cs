@@ -785,6 +785,8 @@ public class OptionsAnimations : MonoBehaviour
 
 	public void resetSettings()
 	{
+		setClassicTheme();
+		setClassicSound();
 	}
 
 	public void restorePurchases()
