@@ -139,4 +139,13 @@ public class MenuTests : HostTest
         Assert.DoesNotContain("scene 02", output);
         Assert.Contains("scene 02 - Game Scene", Run("frames 15"));
     }
+
+    [Fact]
+    public void LoginWithTheServerDown_LogsTheNetworkErrorAndTheMenuGoesOn()
+    {
+        string output = Run(Menu, "frames 15", "call MenuManager.mainMenuLoginPressed", "frames 30",
+            "set HighScoresManager.usernameInput Cy", "set HighScoresManager.passwordInput pw", "call HighScoresManager.attemptLogin", "frames 2");
+        Assert.Contains("Connection refused", output);
+        Assert.Equal(0, PlayerPrefs.GetInt("loggedIn"));
+    }
 }
