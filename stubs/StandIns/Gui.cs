@@ -261,11 +261,13 @@ namespace UnityEditor
             Pass();
         }
 
-        /// <summary>Closes every window and forgets pending updates, as a fresh editor start.</summary>
+        /// <summary>Lets pending updates finish, dismisses a dialog and closes every window, as a fresh editor start.</summary>
         public static void Reset()
         {
+            Engine.frameCount++;
+            if (EditorApplication.update != null) EditorApplication.update();
+            EditorDialog.Choose("Later");
             EditorWindow.open.Clear();
-            EditorApplication.update = null;
         }
     }
 }
