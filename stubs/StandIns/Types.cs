@@ -180,20 +180,21 @@ namespace UnityEngine
     /// <summary>Saved settings: a JSON file, playerprefs.json, under GAME_DATA, written on each Set.</summary>
     public static class PlayerPrefs
     {
-        static string file;
+        static string setting, file;
         static Dictionary<string, object> values;
 
+        /// <summary>Read from the file again only when GAME_DATA changes.</summary>
         static Dictionary<string, object> Values
         {
             get
             {
-                string path = Path.Combine(Application.persistentDataPath, "playerprefs.json");
-                if (path == file) return values;
-                file = path;
+                if (values != null && Environment.GetEnvironmentVariable("GAME_DATA") == setting) return values;
+                setting = Environment.GetEnvironmentVariable("GAME_DATA");
+                file = Path.Combine(Application.persistentDataPath, "playerprefs.json");
                 values = new Dictionary<string, object>();
-                if (File.Exists(path))
+                if (File.Exists(file))
                 {
-                    foreach (var entry in JsonDocument.Parse(File.ReadAllText(path)).RootElement.EnumerateObject())
+                    foreach (var entry in JsonDocument.Parse(File.ReadAllText(file)).RootElement.EnumerateObject())
                         values[entry.Name] = entry.Value.ValueKind == JsonValueKind.Number ? (object)entry.Value.GetInt32() : entry.Value.GetString();
                 }
                 return values;
