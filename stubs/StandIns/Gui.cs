@@ -58,21 +58,22 @@ namespace UnityEngine
         internal static readonly List<string> lines = new List<string>();
         internal static string click;
         internal static bool toggle;
-        internal static int disabled;
+        internal static readonly Stack<bool> disabledGroups = new Stack<bool>();
+        static bool disabled { get { return disabledGroups.Contains(true); } }
 
         internal static void Add(string line) { lines.Add(line); }
 
         internal static bool Button(string label)
         {
-            Add("[" + label + "]" + (disabled > 0 ? " (disabled)" : ""));
-            if (disabled > 0 || label != click) return false;
+            Add("[" + label + "]" + (disabled ? " (disabled)" : ""));
+            if (disabled || label != click) return false;
             click = null;
             return true;
         }
 
         internal static bool Toggle(bool value)
         {
-            if (toggle && disabled == 0)
+            if (toggle && !disabled)
             {
                 toggle = false;
                 value = !value;
@@ -150,9 +151,8 @@ namespace UnityEditor
 
     public static class EditorGUI
     {
-        public static void BeginDisabledGroup(bool disabled) { Drawing.disabled += disabled ? 1 : 0; DisabledGroups.Push(disabled); }
-        public static void EndDisabledGroup() { Drawing.disabled -= DisabledGroups.Pop() ? 1 : 0; }
-        static readonly Stack<bool> DisabledGroups = new Stack<bool>();
+        public static void BeginDisabledGroup(bool disabled) { Drawing.disabledGroups.Push(disabled); }
+        public static void EndDisabledGroup() { Drawing.disabledGroups.Pop(); }
     }
 
     public static class EditorGUILayout
@@ -240,7 +240,7 @@ namespace UnityEditor
             else
             {
                 Drawing.lines.Clear();
-                Drawing.disabled = 0;
+                Drawing.disabledGroups.Clear();
                 window.Invoke("OnGUI");
                 foreach (var line in Drawing.lines) Console.WriteLine(line);
             }
