@@ -43,14 +43,16 @@ public static class Scenes
 
     static void BuildMenu()
     {
-        var menu = Make<MenuAnimations>("Menu");
+        var animator = Make<MenuAnimations>("MenuAnimations");
+        var menu = Make("Menu");
         var highScores = Make<HighScoreAnimations>("HighScores", null, false);
         var options = Make<OptionsAnimations>("Options", null, false);
         var help = Make<HelpAnimations>("Help", null, false);
         var logoutPopup = Make<LogoutPopupAnimations>("LogoutPopup", null, false);
         var page = highScores.gameObject;
-        menu.overlayImage = Make<Image>("MenuAnimations.overlayObject", menu.gameObject);
-        menu.overlayObject = menu.overlayImage.gameObject;
+        animator.overlayImage = Make<Image>("MenuAnimations.overlayObject", animator.gameObject);
+        animator.overlayObject = animator.overlayImage.gameObject;
+        Engine.Fill(animator, menu);
         var offline = Make<HighScoreTest>("OfflineScores", page, false);
         var online = Make<OnlineHighScores>("OnlineScores", page, false);
         offline.scoreItems = Rows("OfflineScores.row", offline.gameObject);
@@ -65,17 +67,19 @@ public static class Scenes
         Make<VolumeButton>("VolumeButton");
         Make<FBLike>("FBLike");
 
-        manager.menuObject = menu.gameObject;
+        manager.menuObject = menu;
         manager.highScoresObject = page;
         manager.optionsObject = options.gameObject;
         manager.helpObject = help.gameObject;
         manager.logoutPopupObject = logoutPopup.gameObject;
         manager.scrollingBgObj = Make<Renderer>("ScrollingBackground").gameObject;
-        manager.mainMenuProfileImage = facebook.mainMenuProfileImage = Make<RawImage>("MainMenuProfileImage", menu.gameObject);
+        manager.mainMenuProfileImage = facebook.mainMenuProfileImage = Make<RawImage>("MainMenuProfileImage", menu);
         manager.highScoreProfileImage = facebook.highScoreProfileImage = Make<RawImage>("HighScoreProfileImage", page);
         manager.mainMenuProfileImageObj = manager.mainMenuProfileImage.gameObject;
         manager.highScoreProfileImageObj = manager.highScoreProfileImage.gameObject;
-        Engine.Fill(manager, menu.gameObject);
+        scores.bottomButtonObj = Make("HighScoresManager.bottomButtonObj", page);
+        manager.loginButtonBottomText = scores.bottomButtonText = highScores.footerBtnText = Make<Text>("HighScoresManager.bottomButtonText", scores.bottomButtonObj);
+        Engine.Fill(manager, menu);
         manager.loginButtonText.text = manager.loginButtonBottomText.text = "(not logged in)";
 
         scores.offlineScoresObj = offline.gameObject;
@@ -84,7 +88,6 @@ public static class Scenes
         Under(scores.loginPageObj, scores.usernameInput, scores.passwordInput, scores.usernameInputBg, scores.passwordInputBg);
         Under(scores.registerPageObj, scores.usernameRegisterInput, scores.emailRegisterInput, scores.passwordRegisterInput,
             scores.usernameRegisterInputBg, scores.emailRegisterInputBg, scores.passwordRegisterInputBg);
-        Under(scores.bottomButtonObj, scores.bottomButtonText);
         scores.loginPageObj.SetActive(false);
         scores.registerPageObj.SetActive(false);
         login.usernameInput = scores.usernameInput.textComponent;

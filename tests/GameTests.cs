@@ -105,9 +105,11 @@ public class GameTests : HostTest
     [Fact]
     public void ClockCountsDownFiveToOne_ThenAScorelessGameGoesBackToTheMenu()
     {
-        Run(Game, "wait 58.5");
+        PlayerPrefs.SetInt("volume_on", 1);
+        string output = Run(Game, "wait 58.5");
         var countdown = Get<GameController>().countdownText;
         Assert.Equal("5", countdown.text);
+        Assert.Contains("play GameController.countdownAudio", output);
         foreach (var second in new[] { "4", "3", "2", "1" })
         {
             Run("wait 1");

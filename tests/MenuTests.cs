@@ -91,14 +91,14 @@ public class MenuTests : HostTest
         Run(Menu, "frames 15", "call MenuManager.optionsPressed", "frames 30");
         var options = Get<OptionsAnimations>();
         Assert.True(options.gameObject.activeSelf);
-        Assert.False(Get<MenuAnimations>().gameObject.activeSelf);
+        Assert.False(Get<MenuManager>().menuObject.activeSelf);
         Assert.False(options.buyThemesObj.activeSelf);
         Assert.False(options.themePreviewObj.activeSelf);
 
         Run("call OptionsAnimations.optionsThemePreviewPressed", "call OptionsAnimations.backToMenu", "frames 15");
         Assert.False(options.previewPopup.activeSelf);
         Assert.False(options.gameObject.activeSelf);
-        Assert.True(Get<MenuAnimations>().gameObject.activeSelf);
+        Assert.True(Get<MenuManager>().menuObject.activeSelf);
 
         string output = Run("call MenuManager.optionsPressed", "frames 30", "call OptionsAnimations.optionsNewGamePressed", "frames 25");
         Assert.Contains("scene 02 - Game Scene", output);
@@ -123,7 +123,7 @@ public class MenuTests : HostTest
 
         Run("call HelpAnimations.backToMenu", "frames 30");
         Assert.False(help.gameObject.activeSelf);
-        Assert.True(Get<MenuAnimations>().gameObject.activeSelf);
+        Assert.True(Get<MenuManager>().menuObject.activeSelf);
     }
 
     [Fact]

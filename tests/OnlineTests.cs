@@ -47,6 +47,9 @@ public class OnlineTests : HostTest
 
         Assert.Contains("taken", Run("call HighScoresManager.attemptRegister", "frames 2"));
         Assert.True(Red(scores.usernameInputBg) && Red(scores.passwordInputBg));
+
+        Run("call HighScoresManager.loginPressed", "frames 12", "call LogoutPopupAnimations.logoutPressed", "frames 12");
+        Assert.Equal("(not logged in)", scores.bottomButtonText.text);
     }
 
     [Fact]

@@ -448,7 +448,6 @@ public class MenuManager : MonoBehaviour
 
 	public void newGamePressed ()
 	{
-		menuObject.SetActive (true);
 		menuAnimator.startNewGame ();
 	}
 

@@ -189,6 +189,7 @@ namespace UnityEngine
         /// Gives each empty public or [SerializeField] field of an engine type a value: a game component
         /// the scene holds, or else a blank placeholder named Type.field (Type#n.field where the scene
         /// holds several of that type), whose object goes under parent (the component's own by default).
+        /// A placeholder AudioSource carries a blank clip of the same name, as a scene's source holds its sound.
         /// </summary>
         public static void Fill(Component component, GameObject parent = null)
         {
@@ -214,7 +215,10 @@ namespace UnityEngine
             {
                 var go = new GameObject(name);
                 go.transform.parent = parent.transform;
-                return type == typeof(GameObject) ? go : (object)(go.GetComponent(type) ?? go.AddComponent(type));
+                if (type == typeof(GameObject)) return go;
+                var part = go.GetComponent(type) ?? go.AddComponent(type);
+                if (part is AudioSource) ((AudioSource)part).clip = new AudioClip { name = name };
+                return part;
             }
             if (!typeof(Object).IsAssignableFrom(type) || type.GetConstructor(Type.EmptyTypes) == null) return null;
             var asset = (Object)Activator.CreateInstance(type);
