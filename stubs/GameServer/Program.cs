@@ -1,6 +1,7 @@
 // Stand-in for the game's web servers: login, registration and online scores, kept in memory, and any
 // other path served as a file from a folder. `dotnet run --project stubs/GameServer -- PORT [FOLDER]`
-// listens on 127.0.0.1:PORT until it is stopped.
+// listens on 127.0.0.1:PORT until it is stopped, printing each request's method and address. A request's
+// fields come from its query or, when posted, from its form body.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -8,6 +9,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.Web;
 
 namespace GameServer
 {
@@ -49,8 +51,10 @@ namespace GameServer
                     return;
                 }
                 var query = context.Request.QueryString;
+                var form = HttpUtility.ParseQueryString(new StreamReader(context.Request.InputStream).ReadToEnd());
+                Console.WriteLine(context.Request.HttpMethod + " " + context.Request.Url.PathAndQuery);
                 byte[] body;
-                lock (passwords) body = Answer(context.Request.Url.AbsolutePath, name => query[name] ?? "", context.Response);
+                lock (passwords) body = Answer(context.Request.Url.AbsolutePath, name => query[name] ?? form[name] ?? "", context.Response);
                 context.Response.OutputStream.Write(body);
                 context.Response.Close();
             }

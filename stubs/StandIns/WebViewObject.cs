@@ -40,7 +40,7 @@ public class WebViewObject : MonoBehaviour
 
     public void LoadURL(string url)
     {
-        var page = Web.Get(url);
+        var page = Web.Request(url);
         if (page.error != null)
         {
             Console.WriteLine("webview " + url + " failed: " + page.error);
