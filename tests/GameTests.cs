@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -100,6 +101,18 @@ public class GameTests : HostTest
         Assert.Equal("2", Board("level_text"));
         Assert.InRange(game.timeLeft, timeLeft + 29, timeLeft + 30);
         Assert.Contains("play GameThemeManager.levelUpClassic", output);
+        Run("wait 1");
+        Assert.Matches("^1:[0-5][0-9]$", Board("time_text"));
+    }
+
+    [Fact]
+    public void EveryRimeMakesAListedWordWithSomeOnset()
+    {
+        Run(Game, "frames 1");
+        var list = Get<WordList>();
+        var onsets = new[] { list.onsetList1, list.onsetList2, list.onsetList3, list.onsetList4, list.onsetList5, list.onsetList6, list.onsetList7 }.SelectMany(o => o);
+        foreach (var rime in new[] { list.rimeList1, list.rimeList2, list.rimeList3, list.rimeList4, list.rimeList5, list.rimeList6 }.SelectMany(r => r))
+            Assert.True(onsets.Any(onset => list.fullWordList.Contains(onset + rime)), rime);
     }
 
     [Fact]

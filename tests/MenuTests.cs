@@ -88,8 +88,11 @@ public class MenuTests : HostTest
     [Fact]
     public void Options_OpensWithoutBuyEntries_GoesBackToTheMenu_AndStartsANewGame()
     {
-        Run(Menu, "frames 15", "call MenuManager.optionsPressed", "frames 30");
+        Run(Menu, "frames 15", "call MenuManager.optionsPressed", "frames 2");
         var options = Get<OptionsAnimations>();
+        Assert.Equal(0f, options.technoSoundImg.color.a);
+        Run("frames 28");
+        Assert.InRange(options.technoSoundImg.color.a, 0.99f, 1.01f);
         Assert.True(options.gameObject.activeSelf);
         Assert.False(Get<MenuManager>().menuObject.activeSelf);
         Assert.False(options.buyThemesObj.activeSelf);

@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -20,6 +21,13 @@ public class OnlineTests : HostTest
         PlayerPrefs.SetString("tempUsername", name);
     }
 
+    /// <summary>The password is in no address the game asked for (the server prints each one) nor in the saved preferences.</summary>
+    void PasswordKeptOut(string output, string password)
+    {
+        Assert.DoesNotContain("password=", output);
+        Assert.DoesNotContain(password, File.ReadAllText(Path.Combine(data, "playerprefs.json")));
+    }
+
     static void Finish(string score)
     {
         PlayerPrefs.SetString("tempScore", score);
@@ -29,9 +37,12 @@ public class OnlineTests : HostTest
     [Fact]
     public void Register_NeedsAllFields_ThenLogsInANewName_AndRefusesATakenOne()
     {
-        Run(Menu, "frames 15", "call MenuManager.highScoresPressed", "frames 30", "call HighScoresManager.registerPressed");
+        Run(Menu, "frames 15", "call MenuManager.mainMenuLoginPressed", "frames 30");
         var scores = Get<HighScoresManager>();
+        Assert.True(scores.loginPageObj.activeSelf);
+        Run("call HighScoresManager.registerPressed");
         Assert.True(scores.registerPageObj.activeSelf);
+        Assert.False(scores.loginPageObj.activeSelf);
 
         string output = Run("call HighScoresManager.attemptRegister", "frames 2");
         Assert.True(Red(scores.usernameRegisterInputBg) && Red(scores.emailRegisterInputBg) && Red(scores.passwordRegisterInputBg));
@@ -40,6 +51,7 @@ public class OnlineTests : HostTest
         output = Run("set HighScoresManager.usernameRegisterInput Bea", "set HighScoresManager.emailRegisterInput bea@mail.test",
             "set HighScoresManager.passwordRegisterInput secret", "call HighScoresManager.attemptRegister", "frames 2");
         Assert.Contains("emailsuccess", output);
+        PasswordKeptOut(output, "secret");
         Assert.Equal(1, PlayerPrefs.GetInt("loggedIn"));
         Assert.Equal("Logged in as: Bea (not you?)", Get<MenuManager>().loginButtonText.text);
         Assert.Equal("logged in as: Bea (not you?)", scores.bottomButtonText.text);
@@ -55,7 +67,7 @@ public class OnlineTests : HostTest
     [Fact]
     public void LoginFromTheMenu_NeedsBothFields_RefusesAWrongPassword_AndLogsIn()
     {
-        Ask("/acct_register_ios_email.php?username=Cy&email=cy@mail.test&password=pw");
+        Ask("/acct_register_ios_email.php?username=Cy&email=cy@mail.test&password=cypass");
         Run(Menu, "frames 15", "call MenuManager.mainMenuLoginPressed", "frames 30");
         var scores = Get<HighScoresManager>();
         Assert.True(scores.loginPageObj.activeSelf);
@@ -68,7 +80,9 @@ public class OnlineTests : HostTest
         Assert.True(Red(scores.usernameInputBg));
         Assert.Equal(0, PlayerPrefs.GetInt("loggedIn"));
 
-        Assert.Contains("loggedin", Run("set HighScoresManager.passwordInput pw", "call HighScoresManager.attemptLogin", "frames 2"));
+        string output = Run("set HighScoresManager.passwordInput cypass", "call HighScoresManager.attemptLogin", "frames 2");
+        Assert.Contains("loggedin", output);
+        PasswordKeptOut(output, "cypass");
         Assert.Equal("Logged in as: Cy (not you?)", Get<MenuManager>().loginButtonText.text);
         Assert.Equal(1, PlayerPrefs.GetInt("loggedIn"));
         Assert.True(scores.onlineScoresObj.activeSelf);
@@ -147,7 +161,7 @@ public class OnlineTests : HostTest
     [Fact]
     public void LoginFromTheGameOverPage_ThroughItsPopups()
     {
-        Ask("/acct_register_ios_email.php?username=Cy&email=cy@mail.test&password=pw");
+        Ask("/acct_register_ios_email.php?username=Cy&email=cy@mail.test&password=cypass");
         Finish("12");
         Run(GameOver, "frames 12", "call GameOverManager.saveScoreOnline", "call GameOverLoginManager.needLoginLogin");
         var login = Get<GameOverLoginManager>();
@@ -160,8 +174,9 @@ public class OnlineTests : HostTest
             "call GameOverLoginManager.attemptLogin", "frames 2"));
         Assert.True(login.loginPopupObj.activeSelf);
 
-        Run("set GameOverLoginManager.passwordInput pw", "call GameOverLoginManager.attemptLogin", "frames 2");
+        string output = Run("set GameOverLoginManager.passwordInput cypass", "call GameOverLoginManager.attemptLogin", "frames 2");
         Assert.False(login.loginPopupObj.activeSelf);
+        PasswordKeptOut(output, "cypass");
         Assert.Equal("logged in as: Cy (not you?)", Get<GameOverManager>().loggedInText.text);
         Assert.Equal(1, PlayerPrefs.GetInt("loggedIn"));
     }

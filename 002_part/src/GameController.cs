@@ -853,17 +853,17 @@ public class GameController : MonoBehaviour
 
     /// <summary>
     /// timeLeft is decremented before the text is formatted, so the first update reads 0:59 from
-    /// 60. Values under 10 get a leading zero: 9 shows "0:09". The loop stops at 0, and checkTime
-    /// ends the game.
+    /// 60. Seconds under 10 get a leading zero: 9 shows "0:09" and 69 "1:09". The loop stops at 0,
+    /// and checkTime ends the game.
     /// </summary>
     public IEnumerator StartCountdown() {
         while (timeLeft > 0) {
             yield return new WaitForSeconds(1);
             timeLeft -= 1;
-            if (timeLeft >= 10) {
-                timeText.text = "0:" + timeLeft;
+            if (timeLeft % 60 >= 10) {
+                timeText.text = timeLeft / 60 + ":" + timeLeft % 60;
             } else {
-                timeText.text = "0:0" + timeLeft;
+                timeText.text = timeLeft / 60 + ":0" + timeLeft % 60;
             }
         }
     }

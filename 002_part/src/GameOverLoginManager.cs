@@ -95,29 +95,30 @@ public class GameOverLoginManager : MonoBehaviour {
 		if (goAhead)
 		{
 			PlayerPrefs.SetString("tempUsername", usernameInput.text);
-			PlayerPrefs.SetString("tempPassword", passwordInput.text);
 
 			string tempLoginString = "username=";
 			tempLoginString += System.Uri.EscapeDataString(usernameInput.text);
 
 			Debug.Log("tempLoginString: " + tempLoginString);
 
-			tempLoginString += "&password=" + System.Uri.EscapeDataString(passwordInput.text);
+			WWWForm passwordForm = new WWWForm();
+			passwordForm.AddField("password", passwordInput.text);
 
-			StartCoroutine(TryLogin(tempLoginString));
+			StartCoroutine(TryLogin(tempLoginString, passwordForm));
 		}
 	}
 
-	IEnumerator TryLogin(string urlAddon)
+	IEnumerator TryLogin(string urlAddon, WWWForm passwordForm)
 	{
 		string tempUrl = "https://game-server.example/login_mobile.php?" + urlAddon;
 
-		UnityWebRequest www = UnityWebRequest.Get(tempUrl);
+		UnityWebRequest www = UnityWebRequest.Post(tempUrl, passwordForm);
 		yield return www.Send();
 
 		if (www.isNetworkError)
 		{
 			Debug.Log(www.error);
+			loginFailed();
 		}
 		else
 		{
@@ -133,6 +134,7 @@ public class GameOverLoginManager : MonoBehaviour {
 				loginFailed();
 			}
 		}
+		www.Dispose();
 	}
 
 	public void loginFailed()

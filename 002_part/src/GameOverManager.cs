@@ -268,6 +268,7 @@ public class GameOverManager : MonoBehaviour {
             saveOfflineButton.GetComponent<Image>().color = tmpCol;
 
             logoutPopupObj.SetActive(false);
+            gameOverProfileImageObj.SetActive(false);
 
             
 
@@ -613,7 +614,7 @@ public class GameOverManager : MonoBehaviour {
         UnityWebRequest www = UnityWebRequest.Get(tempUrl);
         yield return www.Send();
 
-        if (www.isNetworkError)
+        if (www.isNetworkError || www.isHttpError)
         {
             Debug.Log(www.error);
         }
@@ -622,6 +623,8 @@ public class GameOverManager : MonoBehaviour {
             Debug.Log(www.downloadHandler.text);
 
             string resultString = www.downloadHandler.text;
+            int prevScore;
+            int.TryParse(resultString, out prevScore);
 
             if (resultString.Length > 1)
             {
@@ -630,7 +633,7 @@ public class GameOverManager : MonoBehaviour {
             }
             
             // If new score is higher than previous save, say new highscore
-            if (int.Parse(resultString) < int.Parse(scoreText.text))
+            if (prevScore < int.Parse(scoreText.text))
             {
                 titleText.text = "congratulations!";
                 titleShadowText.text = "congratulations!";
@@ -646,6 +649,7 @@ public class GameOverManager : MonoBehaviour {
                 saveOnlineButton.image.color = tmpCol;
             }
         }
+        www.Dispose();
     }
 
     private IEnumerator TrySaveScoreOnline(string urlAddon)
@@ -657,7 +661,7 @@ public class GameOverManager : MonoBehaviour {
         UnityWebRequest www = UnityWebRequest.Get(tempUrl);
         yield return www.Send();
 
-        if (www.isNetworkError)
+        if (www.isNetworkError || www.isHttpError)
         {
             Debug.Log(www.error);
         }
@@ -675,6 +679,7 @@ public class GameOverManager : MonoBehaviour {
 
             onlineScorePopup.SetActive(true);
         }
+        www.Dispose();
     }
 
 }

@@ -263,6 +263,7 @@ public class HighScoresManager : MonoBehaviour {
     {
         onlineScoresObj.SetActive(false);
         offlineScoresObj.SetActive(true);
+        PlayerPrefs.SetInt("mainMenuLogin", 0);
         onlineScores = false;
         offlineScores = true;
         loginPage = false;
@@ -316,6 +317,7 @@ public class HighScoresManager : MonoBehaviour {
 
     public void registerPressed()
     {
+        PlayerPrefs.SetInt("mainMenuLogin", 0);
         onlineScores = false;
         offlineScores = false;
         loginPage = false;

@@ -39,40 +39,40 @@ public class MenuLoginManager : MonoBehaviour {
         PlayerPrefs.SetString("tempRegisterUsername", registerUsernameInput.text);
         PlayerPrefs.SetString("tempUsername", registerUsernameInput.text);
         PlayerPrefs.SetString("tempRegisterEmail", registerEmailInput.text);
-        PlayerPrefs.SetString("tempRegisterPassword", passwordInput.text);
-        PlayerPrefs.SetString("tempRegisterPassword", registerPasswordInput.text);
 
         string tempLoginString = "username=";
         tempLoginString += System.Uri.EscapeDataString(registerUsernameInput.text);
         tempLoginString += "&email=" + System.Uri.EscapeDataString(registerEmailInput.text);
-        tempLoginString += "&password=" + System.Uri.EscapeDataString(registerPasswordInput.text);
+        WWWForm passwordForm = new WWWForm();
+        passwordForm.AddField("password", registerPasswordInput.text);
         Debug.Log("tempLoginString: username=" + registerUsernameInput.text);
 
-        StartCoroutine(TryRegister(tempLoginString));
+        StartCoroutine(TryRegister(tempLoginString, passwordForm));
     }
 
     public void loginButtonPressed()
     {
         PlayerPrefs.SetString("tempUsername", usernameInput.text);
-        PlayerPrefs.SetString("tempPassword", passwordInput.text);
 
         string tempLoginString = "username=";
         tempLoginString += System.Uri.EscapeDataString(usernameInput.text);
-        tempLoginString += "&password=" + System.Uri.EscapeDataString(passwordInput.text);
+        WWWForm passwordForm = new WWWForm();
+        passwordForm.AddField("password", passwordInput.text);
         Debug.Log("tempLoginString: username=" + usernameInput.text);
 
-        StartCoroutine(TryLogin(tempLoginString));
+        StartCoroutine(TryLogin(tempLoginString, passwordForm));
     }
 
-    IEnumerator TryRegister(string urlAddon)
+    IEnumerator TryRegister(string urlAddon, WWWForm passwordForm)
     {
         string tempUrl = "https://game-server.example/acct_register_ios_email.php?" + urlAddon;
 
-        UnityWebRequest www = UnityWebRequest.Get(tempUrl);
+        UnityWebRequest www = UnityWebRequest.Post(tempUrl, passwordForm);
         yield return www.Send();
         if (www.isNetworkError)
         {
             Debug.Log(www.error);
+            highScoresManager.loginFailed();
         }
         else
         {
@@ -89,17 +89,19 @@ public class MenuLoginManager : MonoBehaviour {
                 highScoresManager.loginFailed();
             }
         }
+        www.Dispose();
     }
 
-    IEnumerator TryLogin(string urlAddon)
+    IEnumerator TryLogin(string urlAddon, WWWForm passwordForm)
     {
         string tempUrl = "https://game-server.example/login_mobile.php?" + urlAddon;
 
-        UnityWebRequest www = UnityWebRequest.Get(tempUrl);
+        UnityWebRequest www = UnityWebRequest.Post(tempUrl, passwordForm);
         yield return www.Send();
         if (www.isNetworkError)
         {
             Debug.Log(www.error);
+            highScoresManager.loginFailed();
         }
         else
         {
@@ -116,5 +118,6 @@ public class MenuLoginManager : MonoBehaviour {
                 highScoresManager.loginFailed();
             }
         }
+        www.Dispose();
     }
 }

@@ -32,7 +32,7 @@ public class OnlineHighScores : MonoBehaviour {
 		UnityWebRequest www = UnityWebRequest.Get(tempUrl);
 		yield return www.Send();
 
-		if (www.isNetworkError)
+		if (www.isNetworkError || www.isHttpError)
 		{
 			Debug.Log(www.error);
 		}
@@ -67,5 +67,6 @@ public class OnlineHighScores : MonoBehaviour {
 				}
 			}
 		}
+		www.Dispose();
 	}
 }

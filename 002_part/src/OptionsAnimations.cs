@@ -216,16 +216,16 @@ public class OptionsAnimations : MonoBehaviour
 		int volumeOn = PlayerPrefs.GetInt("volume_on");
 		// This runs every frame, before the fade step. During a fade, updateColor then overwrites
 		// these alphas in the same frame. Once the fade stops, muting leaves every sound image at
-		// 0.5 with its button disabled. PlayerPrefs.GetInt returns 0 for a missing key, so a
-		// never-written volume_on counts as muted.
+		// half the page's alpha with its button disabled. PlayerPrefs.GetInt returns 0 for a
+		// missing key, so a never-written volume_on counts as muted.
 		if (volumeOn == 0)
 		{
-			classicSoundImg.color = new Color(1, 1, 1, 0.5f);
-			technoSoundImg.color = new Color(1, 1, 1, 0.5f);
-			bambooSoundImg.color = new Color(1, 1, 1, 0.5f);
-			nightSoundImg.color = new Color(1, 1, 1, 0.5f);
-			candySoundImg.color = new Color(1, 1, 1, 0.5f);
-			pastelSoundImg.color = new Color(1, 1, 1, 0.5f);
+			classicSoundImg.color = new Color(1, 1, 1, 0.5f * curAlpha);
+			technoSoundImg.color = new Color(1, 1, 1, 0.5f * curAlpha);
+			bambooSoundImg.color = new Color(1, 1, 1, 0.5f * curAlpha);
+			nightSoundImg.color = new Color(1, 1, 1, 0.5f * curAlpha);
+			candySoundImg.color = new Color(1, 1, 1, 0.5f * curAlpha);
+			pastelSoundImg.color = new Color(1, 1, 1, 0.5f * curAlpha);
 
 			classicSoundBtn.enabled = false;
 			technoSoundBtn.enabled = false;
@@ -236,14 +236,14 @@ public class OptionsAnimations : MonoBehaviour
 		}
 		else
 		{
-			// When sound is on, only the images that are not selected go back to full alpha. The
-			// selected one is left as it is, so it keeps its 0.5 mark.
-			if (PlayerPrefs.GetString("cur_sound") != "classic") classicSoundImg.color = new Color(1, 1, 1, 1f);
-			if (PlayerPrefs.GetString("cur_sound") != "techno") technoSoundImg.color = new Color(1, 1, 1, 1f);
-			if (PlayerPrefs.GetString("cur_sound") != "bamboo") bambooSoundImg.color = new Color(1, 1, 1, 1f);
-			if (PlayerPrefs.GetString("cur_sound") != "night") nightSoundImg.color = new Color(1, 1, 1, 1f);
-			if (PlayerPrefs.GetString("cur_sound") != "candy") candySoundImg.color = new Color(1, 1, 1, 1f);
-			if (PlayerPrefs.GetString("cur_sound") != "pastel") pastelSoundImg.color = new Color(1, 1, 1, 1f);
+			// When sound is on, only the images that are not selected go back to the page's alpha.
+			// The selected one is left as it is, so it keeps its 0.5 mark.
+			if (PlayerPrefs.GetString("cur_sound") != "classic") classicSoundImg.color = new Color(1, 1, 1, curAlpha);
+			if (PlayerPrefs.GetString("cur_sound") != "techno") technoSoundImg.color = new Color(1, 1, 1, curAlpha);
+			if (PlayerPrefs.GetString("cur_sound") != "bamboo") bambooSoundImg.color = new Color(1, 1, 1, curAlpha);
+			if (PlayerPrefs.GetString("cur_sound") != "night") nightSoundImg.color = new Color(1, 1, 1, curAlpha);
+			if (PlayerPrefs.GetString("cur_sound") != "candy") candySoundImg.color = new Color(1, 1, 1, curAlpha);
+			if (PlayerPrefs.GetString("cur_sound") != "pastel") pastelSoundImg.color = new Color(1, 1, 1, curAlpha);
 
 			classicSoundBtn.enabled = true;
 			technoSoundBtn.enabled = true;

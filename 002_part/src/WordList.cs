@@ -86,14 +86,14 @@ public class WordList : MonoBehaviour {
     /// </summary>
     public string[] rimeList3 = new string[]{"ire", "ole", "ane", "eek", "eet", "ile", "ime", "ist", "ood", "oop", "orn", "ass", "itch",
 "o", "ard", "ench", "ool", "oon", "ouse", "ust", "eel", "oat", "ess", "een", "ong", "oom", "oss", "udge", "ue", "a", "age", "old", "eam", "ean", "eck", "elt", "ilt",
-"oe", "ool", "ort", "ound", "unt", "aid", "air", "as", "each", "oil", "ey", "ib", "ift"};
+"oe", "oll", "ort", "ound", "unt", "aid", "air", "as", "each", "oil", "ey", "ib", "ift"};
 
     /// <summary>
     /// Includes the one-letter rime "e", so "th" + "e" = "the" and "b" + "e" = "be". The two-vowel
     /// rimes "ea" and "oo" give "fl" + "ea" = "flea" and "z" + "oo" = "zoo".
     /// </summary>
     public string[] rimeList4 = new string[]{"ind", "inge", "osh", "ote", "oth", "oy", "edge", "etch", "inch", "our", "ast", "awl", "ea", "imp", "ipe", "unch",
-"ax", "ouch", "ought", "owl", "awn", "ance", "ase", "ome", "ud", "aft", "ait", "ere", "iff", "ike", "olt", "oo", "ost", "utch", "ute", "aun", "ode", "on", "aste", "usk", "arm", "ease",
+"ax", "ouch", "ought", "owl", "awn", "ance", "ase", "ome", "ud", "aft", "ait", "ere", "iff", "ike", "olt", "oo", "ost", "utch", "ute", "aunt", "ode", "on", "aste", "usk", "arm", "ease",
 "irk", "arp", "e", "eg", "ie", "irt", "ish", "oof"};
 
     /// <summary>
@@ -102,7 +102,7 @@ public class WordList : MonoBehaviour {
     /// </summary>
     public string[] rimeList5 = new string[]{"ord", "oud", "ex", "ange", "irl", "iss", "oa", "ork", "orm", "otch", "ur", "aught", "ye", "arf", "ath",
 "eft", "eme", "ept", "erm", "ief", "isk", "oad", "obe", "omb", "omp", "ond", "oup", "ude", "ume", "une", "uss", "ox", "us", "em", "ern", "alk", "ein", "ias",
-"ir", "ouge", "om", "oor", "uke", "ure", "url", "urt", "oak", "use", "anch", "arn"};
+"ir", "ogue", "om", "oor", "uke", "ure", "url", "urt", "oak", "use", "anch", "arn"};
 
     /// <summary>
     /// Holds 54 entries, four more than each earlier rime array, so code that indexes rimes must
