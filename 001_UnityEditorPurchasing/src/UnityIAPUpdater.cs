@@ -88,6 +88,7 @@ namespace UnityEditor.Purchasing
                         {
                             m_Changelog = "Could not load change log.";
                         }
+                        changelogWWW.Dispose();
                     });
             }
 
