@@ -43,7 +43,10 @@ public class MenuManager : MonoBehaviour
 	public RawImage mainMenuProfileImage;
 	public RawImage highScoreProfileImage;
 
-	public GameObject loginButtonObj;	public GameObject buyProButtonObj;		public bool moveNextPage = false;	public string nextPage = "";
+	public GameObject loginButtonObj;
+	public GameObject buyProButtonObj;
+	public bool moveNextPage = false;
+	public string nextPage = "";
 	public bool freeMode = false;
 	/// <summary>
 	/// Runs before any Start, so the PlayerPrefs keys written here are already in place when other
