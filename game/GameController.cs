@@ -553,8 +553,8 @@ public class GameController : MonoBehaviour
             // Raising a max widens the difficulty range for later picks and replacements only.
             // Tiles already on screen keep their values.
             max_difficulty_rime += 1;
-            int levelSetting = PlayerPrefs.GetInt("volume_on");
-            if (levelSetting == 1) levelUpSound.Play();
+            int volume_on = PlayerPrefs.GetInt("volume_on");
+            if (volume_on == 1) levelUpSound.Play();
             countdownAudio.Stop();
         } else if (score >= 100 && level == 2) {
             level = 3;
@@ -562,61 +562,61 @@ public class GameController : MonoBehaviour
             timeLeft += 30;
             max_difficulty_rime += 1;
             max_difficulty_onset += 1;
-            int levelSetting = PlayerPrefs.GetInt("volume_on");
-            if (levelSetting == 1) levelUpSound.Play();
+            int volume_on = PlayerPrefs.GetInt("volume_on");
+            if (volume_on == 1) levelUpSound.Play();
             countdownAudio.Stop();
         } else if (score >= 150 && level == 3) {
             level = 4;
             levelText.text = "4";
             timeLeft += 30;
             max_difficulty_onset += 1;
-            int levelSetting = PlayerPrefs.GetInt("volume_on");
-            if (levelSetting == 1) levelUpSound.Play();
+            int volume_on = PlayerPrefs.GetInt("volume_on");
+            if (volume_on == 1) levelUpSound.Play();
             countdownAudio.Stop();
         } else if (score >= 200 && level == 4) {
             level = 5;
             levelText.text = "5";
             timeLeft += 30;
             max_difficulty_rime += 1;
-            int levelSetting = PlayerPrefs.GetInt("volume_on");
-            if (levelSetting == 1) levelUpSound.Play();
+            int volume_on = PlayerPrefs.GetInt("volume_on");
+            if (volume_on == 1) levelUpSound.Play();
             countdownAudio.Stop();
         } else if (score >= 250 && level == 5) {
             level = 6;
             levelText.text = "6";
             timeLeft += 30;
             max_difficulty_onset += 1;
-            int levelSetting = PlayerPrefs.GetInt("volume_on");
-            if (levelSetting == 1) levelUpSound.Play();
+            int volume_on = PlayerPrefs.GetInt("volume_on");
+            if (volume_on == 1) levelUpSound.Play();
             countdownAudio.Stop();
         } else if (score >= 300 && level == 6) {
             level = 7;
             levelText.text = "7";
             timeLeft += 30;
             max_difficulty_rime += 1;
-            int levelSetting = PlayerPrefs.GetInt("volume_on");
-            if (levelSetting == 1) levelUpSound.Play();
+            int volume_on = PlayerPrefs.GetInt("volume_on");
+            if (volume_on == 1) levelUpSound.Play();
             countdownAudio.Stop();
         } else if (score >= 350 && level == 7) {
             level = 8;
             levelText.text = "8";
             timeLeft += 30;
-            int levelSetting = PlayerPrefs.GetInt("volume_on");
-            if (levelSetting == 1) levelUpSound.Play();
+            int volume_on = PlayerPrefs.GetInt("volume_on");
+            if (volume_on == 1) levelUpSound.Play();
             countdownAudio.Stop();
         } else if (score >= 400 && level == 8) {
             level = 9;
             levelText.text = "9";
             timeLeft += 30;
-            int levelSetting = PlayerPrefs.GetInt("volume_on");
-            if (levelSetting == 1) levelUpSound.Play();
+            int volume_on = PlayerPrefs.GetInt("volume_on");
+            if (volume_on == 1) levelUpSound.Play();
             countdownAudio.Stop();
         } else if (score >= 450 && level == 9) {
             level = 10;
             levelText.text = "10";
             timeLeft += 30;
-            int levelSetting = PlayerPrefs.GetInt("volume_on");
-            if (levelSetting == 1) levelUpSound.Play();
+            int volume_on = PlayerPrefs.GetInt("volume_on");
+            if (volume_on == 1) levelUpSound.Play();
             countdownAudio.Stop();
         }
     } 
