@@ -669,8 +669,6 @@ public class GameOverManager : MonoBehaviour {
         {
             Debug.Log(www.downloadHandler.text);
 
-            byte[] results = www.downloadHandler.data;
-
             // disable save online button
             saveOnlineButton.enabled = false;
             Color tmpCol = saveOnlineButton.image.color;

@@ -29,7 +29,6 @@ public class HighScoreTest : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        highscore = new List<Scores>();
         highscore = HighScoreManager._instance.GetHighScore();
 
         foreach (GameObject go in scoreItems)

@@ -49,11 +49,8 @@ public class OnlineHighScores : MonoBehaviour {
 					Debug.Log("tempString: " + tempString);
 					string[] splitStrings = tempString.Split(char.Parse("."));
 					Debug.Log("splitStrings: " + splitStrings);
-					string nameString = "";
-					string scoreString = "";
-
-					nameString = splitStrings[0];
-					scoreString = splitStrings[1];
+					string nameString = splitStrings[0];
+					string scoreString = splitStrings[1];
 					string rankString = (numScores + 1).ToString();
 
 					GameObject tempScoreObj = scoreItems[numScores].gameObject;

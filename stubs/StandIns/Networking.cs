@@ -98,7 +98,6 @@ namespace UnityEngine.Networking
     public class DownloadHandler
     {
         internal byte[] bytes = new byte[0];
-        public byte[] data { get { return bytes; } }
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
     }
 
